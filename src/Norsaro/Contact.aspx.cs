@@ -16,7 +16,7 @@ namespace Norsaro
             jallevio.BusinessLogic.Mail m = new jallevio.BusinessLogic.Mail();
             string strUserMessage = m.SendMail(
             Server.MapPath("ContactConfirmation.html"),
-            "mail.mailhost.example",
+            System.Configuration.ConfigurationManager.AppSettings["MailServer"],
             "contact@brokerage.example",
             dfsEmail.Text,
             "mailer@mailhost.example",
@@ -35,7 +35,7 @@ namespace Norsaro
             jallevio.BusinessLogic.Mail mbox = new jallevio.BusinessLogic.Mail();
             string strCompanyMessage = mbox.SendMail(
             Server.MapPath("ContactNotification.html"),
-            "mail.mailhost.example",
+            System.Configuration.ConfigurationManager.AppSettings["MailServer"],
             dfsEmail.Text,
             "contact@brokerage.example",
             "mailer@mailhost.example",

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -20,6 +23,41 @@ namespace Norsaro.Tests
                 Assert.Contains("<h1>Search By Manufacturer</h1>", html);
                 Assert.Contains("<a href=\"Contact.aspx\">Contact</a>", html);
             }
+        }
+    
+        [Fact]
+        public async Task ContactFormSendsBothMailsAndThanks()
+        {
+            var visitor = MailTests.NewVisitor();
+            using (var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
+            {
+                var page = await client.GetStringAsync(Site + "Contact.aspx");
+                var form = Regex.Matches(page, "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"").Cast<Match>()
+                    .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+                const string p = "ctl00$ContentPlaceHolder1$";
+                form[p + "dfsName"] = "Ann & O'Neil";
+                form[p + "dfsPhone"] = "555 1234";
+                form[p + "dfsEmail"] = visitor;
+                form[p + "dfsAddress"] = "1 Harbour Road";
+                form[p + "dfsCity"] = "Portland";
+                form[p + "StateList"] = "Maine";
+                form[p + "CountryList"] = "Canada";
+                form[p + "dfsZip"] = "04101";
+                form[p + "DDLIntrest"] = "Selling";
+                form[p + "dfsComments"] = "Is the ketch still for sale?";
+                form[p + "Button1"] = "Send";
+                var response = await client.PostAsync(Site + "Contact.aspx", new FormUrlEncodedContent(form));
+
+                Assert.Equal(302, (int)response.StatusCode);
+                Assert.EndsWith("Thanks.html", response.Headers.Location.ToString());
+            }
+            var confirmation = Assert.Single(MailTests.MailsWith("\nTo: " + visitor));
+            Assert.Contains("Dear Ann &amp; O&#39;Neil,", confirmation);
+            var notification = Assert.Single(MailTests.MailsWith("Reply-To: " + visitor));
+            Assert.Contains("To: contact@brokerage.example", notification);
+            foreach (var field in new[] { "Phone Number:555 1234", "1 Harbour Road", "City:Portland", "State:Maine",
+                "Country:Canada", "Zip:04101", "Selling", "Message:Is the ketch still for sale?" })
+                Assert.Contains(field, notification);
         }
     }
 }
