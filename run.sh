@@ -26,9 +26,8 @@ for i in $(seq 120); do
 done
 
 if [ "$1" = test ]; then
-    rc=0
-    dotnet test tests/Norsaro.Tests || rc=$?
-    exit $rc
+    dotnet test tests/Norsaro.Tests
+    exit
 fi
 echo "Serving http://localhost:8080/Search_By_Manufacturer.aspx (Ctrl-C stops it)"
 wait

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -24,7 +23,7 @@ namespace Norsaro.Tests
                 Assert.Contains("<a href=\"Contact.aspx\">Contact</a>", html);
             }
         }
-    
+
         [Fact]
         public async Task ContactFormSendsBothMailsAndThanks()
         {
