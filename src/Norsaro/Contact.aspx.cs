@@ -10,7 +10,8 @@ namespace Norsaro
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
-           
+            if (!Page.IsValid)
+                return;
             // Start Email to customer
 
             jallevio.BusinessLogic.Mail m = new jallevio.BusinessLogic.Mail();
@@ -49,7 +50,10 @@ namespace Norsaro
             "",
             "");
 
-            Response.Redirect("Thanks.html");
+            foreach (string result in new[] { strUserMessage, strCompanyMessage })
+                Page.Validators.Add(new System.Web.UI.WebControls.CustomValidator { IsValid = result == "Email successfully sent.", ErrorMessage = Server.HtmlEncode(result) });
+            if (Page.IsValid)
+                Response.Redirect("Thanks.html");
         }
     
     }

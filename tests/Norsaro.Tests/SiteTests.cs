@@ -49,6 +49,11 @@ namespace Norsaro.Tests
 
                 Assert.Equal(302, (int)response.StatusCode);
                 Assert.EndsWith("Thanks.html", response.Headers.Location.ToString());
+
+                form[p + "dfsEmail"] = "ann.example";
+                var failed = await client.PostAsync(Site + "Contact.aspx", new FormUrlEncodedContent(form));
+                Assert.Equal(200, (int)failed.StatusCode);
+                Assert.Contains("Send Email Failed.", await failed.Content.ReadAsStringAsync());
             }
             var confirmation = Assert.Single(MailTests.MailsWith("\nTo: " + visitor));
             Assert.Contains("Dear Ann &amp; O&#39;Neil,", confirmation);
