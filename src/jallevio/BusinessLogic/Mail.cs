@@ -67,8 +67,8 @@ namespace jallevio.BusinessLogic
 
                 //Set email body message
                 string messageContents = string.Empty;
-                StreamReader str = new StreamReader(messageFile);
-                messageContents = str.ReadToEnd();
+                using (StreamReader str = new StreamReader(messageFile))
+                    messageContents = str.ReadToEnd();
                 message.Body = messageContents.Replace("{FirstName}",WebUtility.HtmlEncode(firstName)).Replace("{LastName}",WebUtility.HtmlEncode(LastName)).Replace("{Message}",messageContent).Replace("{Guid}",guid.ToString()).Replace("{Email}",WebUtility.HtmlEncode(sender)).Replace("{Tel}",WebUtility.HtmlEncode(tel)).Replace("{Interest}",WebUtility.HtmlEncode(interest)).Replace("{Language}",WebUtility.HtmlEncode(language)).Replace("{Receipient}",WebUtility.HtmlEncode(recepient));
 
                 //Send email
@@ -81,6 +81,11 @@ namespace jallevio.BusinessLogic
                 string errorMessage = "";
                 ConcatenateError(exc, ref errorMessage);
                 return "Send Email Failed." + errorMessage;
+            }
+            finally
+            {
+                message.Dispose();
+                smtpMailServer.Dispose();
             }
         }
 
